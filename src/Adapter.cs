@@ -1,0 +1,66 @@
+using System;
+using System.Linq;
+using TimeTableLinking.Gui;
+using System.Windows.Forms;
+using TimeTableLinking.Globals;
+
+namespace TimeTableLinking
+{
+    /// <summary>
+    /// Runs the action chosen by the first command-line argument.
+    /// </summary>
+    public class Adapter
+    {
+        private string m_strFlag;
+        private string m_strFileName;
+
+        public Adapter(string[] args)
+        {
+            // args[0] is the flag and args[1] the file name. Missing arguments leave the fields
+            // null, and any further arguments are ignored.
+            int count = args.Count<string>();
+            if (count >= 1)
+            {
+                m_strFlag = args[0];
+                if (count >= 2) m_strFileName = args[1];
+            }
+        }
+
+        public void Execute()
+        {
+            // The match is exact and case-sensitive. Any other flag does nothing.
+            if (m_strFlag == DEFINE.Flag_UpdateToFileXml) UpdateToFileXml();
+            else if (m_strFlag == DEFINE.Flag_CommitFromFileXml) CommitFromFileXml();
+        }
+
+        private void UpdateToFileXml()
+        {
+            MessageBox.Show("Update");
+        }
+
+        private void CommitFromFileXml()
+        {
+            MessageBox.Show("Commit");
+        }
+
+        private void Update()
+        {
+
+        }
+
+        private void Save() 
+        {
+
+        }
+
+        private void Load() 
+        {
+
+        }
+
+        private void Commit() 
+        {
+
+        }
+    }
+}
