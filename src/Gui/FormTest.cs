@@ -8,6 +8,7 @@ using TimeTableLinking.Globals;
 using TimeTableLinking.Objects;
 using TimeTableLinking.Process;
 using TimeTableLinking.Untilites;
+using Day = TimeTableLinking.Objects.Day;
 
 namespace TimeTableLinking.Gui
 {

@@ -1,0 +1,7 @@
+namespace TimeTableLinking.Objects
+{
+    public class Activity_Tag
+    {
+        public string Name;
+    }
+}

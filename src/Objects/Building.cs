@@ -1,0 +1,7 @@
+namespace TimeTableLinking.Objects
+{
+    public class Building
+    {
+        public string Name;
+    }
+}

@@ -1,0 +1,9 @@
+namespace TimeTableLinking.Objects
+{
+    public class Room
+    {
+        public string Name;
+        public Building Building;
+        public int Capacity;
+    }
+}

@@ -1,0 +1,7 @@
+namespace TimeTableLinking.Objects
+{
+    public class Teacher
+    {
+        public string Name;
+    }
+}
