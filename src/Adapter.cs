@@ -3,6 +3,8 @@ using System.Linq;
 using TimeTableLinking.Gui;
 using System.Windows.Forms;
 using TimeTableLinking.Globals;
+using TimeTableLinking.Objects;
+using TimeTableLinking.Process;
 
 namespace TimeTableLinking
 {
@@ -13,6 +15,7 @@ namespace TimeTableLinking
     {
         private string m_strFlag;
         private string m_strFileName;
+        private TimeTabling m_Scheduler;
 
         public Adapter(string[] args)
         {
@@ -35,6 +38,8 @@ namespace TimeTableLinking
 
         private void UpdateToFileXml()
         {
+            Update();
+            Save();
             MessageBox.Show("Update");
         }
 
@@ -45,12 +50,12 @@ namespace TimeTableLinking
 
         private void Update()
         {
-
+            m_Scheduler = new ServerUpdateToXML().Scheduler;
         }
 
         private void Save() 
         {
-
+            new XMLWriteFile(m_Scheduler, m_strFileName);
         }
 
         private void Load() 
