@@ -112,8 +112,8 @@ namespace TimeTableLinking.Gui
 
         private void button_Connect_Click(object sender, EventArgs e)
         {
-            this.frmConnect = new FormConnection();
-            this.frmConnect.ShowDialog();
+            using (this.frmConnect = new FormConnection())
+                this.frmConnect.ShowDialog();
         }
 
         private void button_Update_Click(object sender, EventArgs e)
