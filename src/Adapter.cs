@@ -21,7 +21,7 @@ namespace TimeTableLinking
         {
             // args[0] is the flag and args[1] the file name. Missing arguments leave the fields
             // null, and any further arguments are ignored.
-            int count = args.Count<string>();
+            int count = args.Count();
             if (count >= 1)
             {
                 m_strFlag = args[0];
