@@ -37,9 +37,8 @@ namespace TimeTableLinking.Gui
         protected override void Dispose(bool disposing) { if (disposing && (this.components != null)) { this.components.Dispose(); } base.Dispose(disposing); }
         private void button_Open_Click(object sender, EventArgs e)
         {
-            DialogResult result = openFileDialog.ShowDialog();
             // On Cancel, Xml and Scheduler keep whatever they held before.
-            if (result == DialogResult.OK)
+            if (openFileDialog.ShowDialog() == DialogResult.OK)
             {
                 string fileName = openFileDialog.FileName;
                 MessageBox.Show(fileName);
